@@ -29,4 +29,13 @@ namespace NormalToHeightGUI
 		OneMinus_Alpha,
 		None,
 	}
+
+	static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new MainForm());
+		}
+	}
 }
