@@ -183,8 +183,5 @@ namespace NormalToHeightGUI.Properties
 				this["ShowLog"] = value;
 			}
 		}
-		
-		public Settings() {
-		}
 	}
 }
