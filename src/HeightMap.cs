@@ -57,7 +57,7 @@ namespace NormalToHeightGUI
 		static double Channel(Color c, int mapping)
 		{
 			double v = mapping == (int)ChannelMapping.None ? 0.5 : new[] { c.R, c.G, c.B, c.A }[mapping % 4] / 255.0;
-			return mapping < 4 ? v : 1 - v;
+			return mapping < (int)ChannelMapping.OneMinus_Red ? v : 1 - v;
 		}
 	}
 }
